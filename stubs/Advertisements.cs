@@ -20,7 +20,7 @@ namespace UnityEngine.Advertisements
         public static bool isReady(string placementId = null) { return zagruzhena != null; }
 
         /// <summary>For a test only: one ad is ready, and its Show reports this result.</summary>
-        internal static void LoadForTest(ShowResult result) { zagruzhena = result; }
+        internal static void LoadForTest(ShowResult? result) { zagruzhena = result; }
 
         public static void Show(string placementId, ShowOptions showOptions)
         {

@@ -10,12 +10,13 @@ namespace UnityEngine
 {
     public static class Host
     {
-        internal class Korutina { public MonoBehaviour skript; public IEnumerator shagi; public float srok; public bool kadr; }
+        internal class Korutina { public MonoBehaviour skript; public IEnumerator shagi; public double srok; public bool kadr; }
 
         internal static List<GameObject> scena = new List<GameObject>();
-        internal static List<(MonoBehaviour skript, string metod, float srok)> vizovi = new List<(MonoBehaviour, string, float)>();
+        internal static List<(MonoBehaviour skript, string metod, double srok)> vizovi = new List<(MonoBehaviour, string, double)>();
+        internal static double vremy;
         internal static List<Korutina> korutini = new List<Korutina>();
-        internal static List<(Object obj, float srok)> udalenie = new List<(Object, float)>();
+        internal static List<(Object obj, double srok)> udalenie = new List<(Object, double)>();
         internal static int? zagruzka;
         static Dictionary<int, Action> sceni = new Dictionary<int, Action>();
         static HashSet<string> knopki = new HashSet<string>();
@@ -30,8 +31,9 @@ namespace UnityEngine
             scena.Clear(); vizovi.Clear(); korutini.Clear(); udalenie.Clear(); sceni.Clear(); knopki.Clear();
             Input.nazhati.Clear(); Input.acceleration = Vector3.zero;
             zagruzka = null; Quit = false;
-            Time.time = 0; Time.deltaTime = 0; Time.timeScale = 1;
+            vremy = 0; Time.deltaTime = 0; Time.timeScale = 1;
             PlayerPrefs.Zabit();
+            Advertisements.Advertisement.LoadForTest(null);
         }
 
         /// <summary>The objects of the scene, in the order they were made.</summary>
@@ -60,7 +62,7 @@ namespace UnityEngine
         public static void Frame()
         {
             Time.deltaTime = KADR * Time.timeScale;
-            Time.time += Time.deltaTime;
+            vremy += 0.02 * Time.timeScale;
             Input.nazhati = knopki; knopki = new HashSet<string>();
 
             List<MonoBehaviour> noviy;
@@ -75,7 +77,7 @@ namespace UnityEngine
             }
             foreach (var s in Skripti().Where(s => s.zapushen)) if (Zhiv(s)) Soobshenie(s, "Update");
 
-            foreach (var v in vizovi.Where(v => v.srok <= Time.time + EPS).ToList())
+            foreach (var v in vizovi.Where(v => v.srok <= vremy + EPS).ToList())
             {
                 vizovi.Remove(v);
                 if (v.skript.unichtozhen) continue;
@@ -86,10 +88,10 @@ namespace UnityEngine
             foreach (var k in korutini.ToList())
             {
                 if (k.skript.unichtozhen || !k.skript.gameObject.activeInHierarchy) { korutini.Remove(k); continue; }
-                if ((k.kadr || k.srok <= Time.time + EPS) && !Shag(k)) korutini.Remove(k);
+                if ((k.kadr || k.srok <= vremy + EPS) && !Shag(k)) korutini.Remove(k);
             }
 
-            foreach (var u in udalenie.Where(u => u.srok <= Time.time + EPS).ToList())
+            foreach (var u in udalenie.Where(u => u.srok <= vremy + EPS).ToList())
             {
                 udalenie.Remove(u);
                 Unichtozhit(u.obj);
@@ -134,7 +136,7 @@ namespace UnityEngine
             catch (Exception e) { Debug.Log(e.GetType().Name + " in " + k.skript.GetType().Name + ": " + e.Message); return false; }
             if (!dalshe) return false;
             k.kadr = !(k.shagi.Current is WaitForSeconds);
-            if (!k.kadr) k.srok = Time.time + ((WaitForSeconds)k.shagi.Current).sekundi;
+            if (!k.kadr) k.srok = vremy + ((WaitForSeconds)k.shagi.Current).sekundi;
             return true;
         }
 

@@ -41,7 +41,7 @@ namespace UnityEngine
         public static void Destroy(Object obj, float t = 0)
         {
             if (obj == null) return;
-            Host.udalenie.Add((obj, Time.time + t));
+            Host.udalenie.Add((obj, Host.vremy + t));
         }
 
         public static Object[] FindObjectsOfType(Type type)
@@ -124,7 +124,7 @@ namespace UnityEngine
 
         public void Invoke(string methodName, float time)
         {
-            Host.vizovi.Add((this, methodName, Time.time + time));
+            Host.vizovi.Add((this, methodName, Host.vremy + time));
         }
 
         public void StartCoroutine(IEnumerator routine)
@@ -359,7 +359,7 @@ namespace UnityEngine
 
     public static class Time
     {
-        public static float time { get; internal set; }
+        public static float time { get { return (float)Host.vremy; } }
         public static float deltaTime { get; internal set; }
         public static float timeScale = 1;
     }
