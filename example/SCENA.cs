@@ -218,8 +218,8 @@ public static class SCENA
 		}
 
 		// Prefabs: the ship's shells and missile, the steel ball and the teleport corridor
-		SOZDAT ("SNARYD_KORABLY", true, null, typeof (SNARYD_KORABLY), typeof (SphereCollider)).GetComponent<SNARYD_KORABLY> ().speed = 500;
-		SOZDAT ("RAKETA_KORABLY", true, null, typeof (RAKETI_KORABLY), typeof (SphereCollider));
+		SOZDAT ("SNARYD_KORABLY", true, null, typeof (SNARYD_KORABLY)).GetComponent<SNARYD_KORABLY> ().speed = 500;
+		SOZDAT ("RAKETA_KORABLY", true, null, typeof (RAKETI_KORABLY));
 		SOZDAT ("shar_stal", true, null, typeof (Rigidbody), typeof (shar_stal));
 		SOZDAT ("KORIDOR_TELEPORTA_K_SPUTNIKAM", true, null, typeof (KORIDOR_TELEPORT_K_SPUTNIKAM));
 		foreach (string PREFAB in new[] { "SNARYD_KORABLY", "RAKETA_KORABLY", "shar_stal", "KORIDOR_TELEPORTA_K_SPUTNIKAM" }) {

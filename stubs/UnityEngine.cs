@@ -236,7 +236,7 @@ namespace UnityEngine
         static float Gradusi(double r)
         {
             double g = Math.Round(r * 180.0 / Math.PI, 4) % 360.0;
-            return (float)(g < 0 ? g + 360.0 : g);
+            return (float)(g < 0 ? g + 360.0 : g + 0.0);
         }
 
         internal static Quaternion LookRotation(Vector3 vpered)

@@ -56,6 +56,12 @@ public abstract class OSNOVA : IDisposable
 	protected static void POLET ()
 	{
 		NACHALO ();
+		PRODOLJIT ();
+	}
+
+	/// <summary>Past the intro of the built scene, continued from the start menu.</summary>
+	protected static void PRODOLJIT ()
+	{
 		Host.Wait (6.1f);
 		S<GLAVNOE_MENU_START> (RUSSKII () ? "GLAVNOE_MENU_START" : "ENG_GLAVNOE_MENU_START").KNOPKA_PRODOLJIT ();
 		Host.Frame ();
