@@ -380,7 +380,7 @@ namespace UnityEngine
             get
             {
                 return Environment.GetEnvironmentVariable("UNITY_PLAYERPREFS") ?? Path.Combine(
-                    Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "kosmos-igra", "PlayerPrefs.txt");
+                    Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData, Environment.SpecialFolderOption.DoNotVerify), "kosmos-igra", "PlayerPrefs.txt");
             }
         }
 
