@@ -45,11 +45,14 @@ public static class IGRA
 		case "click/4":
 			GameObject OBJ = NAITI (S [1]);
 			MonoBehaviour SKRIPT = UnityEngine.Object.FindObjectsOfType (typeof (MonoBehaviour)).Cast<MonoBehaviour> ()
-				.FirstOrDefault (s => s.gameObject == OBJ && s.GetType ().GetMethod (S [2]) != null)
+				.Where (s => s.gameObject == OBJ && s.GetType ().GetMethod (S [2]) != null).OrderBy (s => !s.enabled).FirstOrDefault ()
 				?? throw new Exception ("no script on " + S [1] + " has " + S [2]);
 			var METOD = SKRIPT.GetType ().GetMethod (S [2]);
 			var P = METOD.GetParameters ();
 			METOD.Invoke (SKRIPT, P.Length == 0 ? null : new object[] { Convert.ChangeType (S [3], P [0].ParameterType, CultureInfo.InvariantCulture) });
+			break;
+		case "show/2":
+			SCENA.O (S [1]).SetActive (true);
 			break;
 		case "key/2":
 			Host.Press (S [1]);
@@ -64,7 +67,7 @@ public static class IGRA
 			SCENA.UDAR (NAITI (S [1]), NAITI (S [2]));
 			break;
 		default:
-			throw new Exception ("use wait S, click OBJECT METHOD [ARG], key K, enter TRIGGER OBJECT, exit TRIGGER OBJECT or hit OBJECT OTHER");
+			throw new Exception ("use wait S, click OBJECT METHOD [ARG], show OBJECT, key K, enter TRIGGER OBJECT, exit TRIGGER OBJECT or hit OBJECT OTHER");
 		}
 		Host.Frame ();
 	}

@@ -9,7 +9,7 @@ using System.Reflection;
 /// Scene 0 on the stand-in engine: the objects that the scripts find by name and link through their
 /// fields. A public field of a script gets the object of the same name (or that object's component
 /// of the field's type); an object that no line below makes is a blank one that starts switched
-/// off. Art, effects and the satellites' enemies are blank objects.
+/// off, or on where the field wants a component. Art, effects and the satellites' enemies are blank objects.
 /// </summary>
 public static class SCENA
 {
@@ -164,6 +164,8 @@ public static class SCENA
 		SOZDAT ("ENG_MAGAZIN", false);
 		SOZDAT ("KNOPKA_PRIOBRETENIE_RAKET", true, "MAGAZIN", typeof (KNOPKA_PRIOBRETENIE_RAKET));
 		SOZDAT ("KNOPKA_REKLAMA", true, "MAGAZIN", typeof (KNOPKA_REKLAMA));
+		SOZDAT ("ENG_KNOPKA_PRIOBRETENIE_RAKET", true, "ENG_MAGAZIN", typeof (KNOPKA_PRIOBRETENIE_RAKET));
+		SOZDAT ("ENG_KNOPKA_REKLAMA", true, "ENG_MAGAZIN", typeof (KNOPKA_REKLAMA));
 		SOZDAT ("OKNO_PREMINM_VERSIY", false);
 		SOZDAT ("ENG_OKNO_PREMINM_VERSIY", false);
 		S<MAGAZIN> ("Canvas").MAGAZIN_PREF = O ("MAGAZIN");
@@ -180,6 +182,8 @@ public static class SCENA
 		}
 		SOZDAT ("OKNO_DRUGIH_PRILOJENII", false, null, typeof (OKNO_DRUGIH_PRILOJENII));
 		SOZDAT ("KNOPKA_VOZVRATA", true);
+		S<GLAVNOE_MENU_START> ("ENG_GLAVNOE_MENU_START").KNOPKA_VOZVRATA = SOZDAT ("ENG_S_KNOPKA_VOZVRATA", true);
+		S<ENG_VNUTRENEE_MENU> ("Canvas").KNOPKA_VOZVRATA = SOZDAT ("ENG_KNOPKA_VOZVRATA", true);
 		SOZDAT ("KNOPKA_OBYSNENIE_IGRI", true);
 		SOZDAT ("KNOPKA_STATISTIKA", true);
 		SOZDAT ("KNOPKA_DRUGOE", true);

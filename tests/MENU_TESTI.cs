@@ -99,11 +99,12 @@ public class MENU_TESTI : OSNOVA
 		Assert.True (O ("CAMERA_VSTUPLENIE") == null && O (L + "GLAVNOE_MENU_START") == null);
 	}
 
-	public static IEnumerable<object[]> MENYU = new[] { new object[] { "GLAVNOE_MENU_START" }, new object[] { "VNUTRENEE_MENU" }, new object[] { "ENG_VNUTRENEE_MENU" } };
+	public static IEnumerable<object[]> MENYU = new[] { new object[] { "GLAVNOE_MENU_START", "KNOPKA_VOZVRATA" }, new object[] { "VNUTRENEE_MENU", "KNOPKA_VOZVRATA" },
+		new object[] { "ENG_VNUTRENEE_MENU", "ENG_KNOPKA_VOZVRATA" } };
 
 	[Theory]
 	[MemberData (nameof (MENYU))]
-	public void Menu_pages_toggle_one_at_a_time_and_the_back_buttons_come_back (string SKRIPT)
+	public void Menu_pages_toggle_one_at_a_time_and_the_back_buttons_come_back (string SKRIPT, string VOZVRATA)
 	{
 		NACHALO ();
 		Host.Wait (6.1f);
@@ -111,23 +112,23 @@ public class MENU_TESTI : OSNOVA
 			: SKRIPT == "VNUTRENEE_MENU" ? (object)S<VNUTRENEE_MENU> ("Canvas") : S<ENG_VNUTRENEE_MENU> ("Canvas");
 		MENU.KNOPKA_STATISTIKI ();
 		Assert.True (VKL ("STATISTIKA_PREFAB"));
-		Assert.False (VKL ("KNOPKA_VOZVRATA"));
+		Assert.False (VKL (VOZVRATA));
 		MENU.KNOPKA_DRUGOGO ();
 		Assert.True (VKL ("DRUGOE_PREFAB"));
-		Assert.False (VKL ("STATISTIKA_PREFAB") || VKL ("KNOPKA_VOZVRATA"));
+		Assert.False (VKL ("STATISTIKA_PREFAB") || VKL (VOZVRATA));
 		MENU.KNOPKA_DRUGOGO ();
 		Assert.False (VKL ("DRUGOE_PREFAB"));
-		Assert.True (VKL ("KNOPKA_VOZVRATA"));
+		Assert.True (VKL (VOZVRATA));
 		MENU.KNOPKA_STATISTIKI ();
 		MENU.KNOPKA_STATISTIKI ();
 		Assert.False (VKL ("STATISTIKA_PREFAB"));
-		Assert.True (VKL ("KNOPKA_VOZVRATA"));
+		Assert.True (VKL (VOZVRATA));
 		MENU.KNOPKA_OBYSNENIE ();
 		Assert.True (VKL ("OBYSNENIE_IGRI_PREFAB"));
-		Assert.False (VKL ("KNOPKA_STATISTIKA") || VKL ("KNOPKA_DRUGOE") || VKL ("KNOPKA_OBYSNENIE_IGRI") || VKL ("KNOPKA_VOZVRATA"));
+		Assert.False (VKL ("KNOPKA_STATISTIKA") || VKL ("KNOPKA_DRUGOE") || VKL ("KNOPKA_OBYSNENIE_IGRI") || VKL (VOZVRATA));
 		MENU.KNOPKA_OTMENA ();
 		Assert.False (VKL ("OBYSNENIE_IGRI_PREFAB"));
-		Assert.True (VKL ("KNOPKA_STATISTIKA") && VKL ("KNOPKA_DRUGOE") && VKL ("KNOPKA_OBYSNENIE_IGRI") && VKL ("KNOPKA_VOZVRATA"));
+		Assert.True (VKL ("KNOPKA_STATISTIKA") && VKL ("KNOPKA_DRUGOE") && VKL ("KNOPKA_OBYSNENIE_IGRI") && VKL (VOZVRATA));
 		MENU.KNOPKA_GLAVNOE_MENU ();
 		Assert.True (VKL ("GLAVNOE_MENU_PREFAB"));
 		Assert.False (VKL ("VNUTRENEE_MENU_PREFAB"));
