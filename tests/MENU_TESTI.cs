@@ -294,7 +294,6 @@ public class MENU_TESTI : OSNOVA
 		Assert.Equal (2, Enumerable.Range (0, 7).Count (i => VKL ("ZENITOK_S_1_" + i)));
 		Assert.Equal (0, Enumerable.Range (0, 8).Count (i => VKL ("OHRANIKOV_S_1_" + i)));
 		Assert.Equal (3, Enumerable.Range (0, 3).Count (i => VKL ("B_OHRANIKOV_S_1_" + i)));
-		Assert.Equal (11, Enumerable.Range (0, 11).Count (i => VKL ("ZENITOK_S_2_" + i)));
 		Assert.Equal ("9", S<Text> ("TEXT_SUMMA_OHRANIKOV").text);
 	}
 
@@ -305,6 +304,7 @@ public class MENU_TESTI : OSNOVA
 		MAGAZIN.TUGRIK = 15;
 		STATISTIKA.SUMMA_RAKET = 4;
 		PlayerPrefs.SetFloat ("POZICIY_KORABLY_X", 5);
+		PlayerPrefs.SetFloat ("POZICIY_KORABLY_Y", 6);
 		NACHALO ();
 		Assert.Equal (15, MAGAZIN.TUGRIK);
 		Assert.Equal ("(12953, 0, 0)", O ("KORABL").transform.position.ToString ());

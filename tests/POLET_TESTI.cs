@@ -209,6 +209,10 @@ public class POLET_TESTI : OSNOVA
 		RAKETI_KORABLY RAKETA = KLON ("RAKETA_KORABLY(Clone)").GetComponent<RAKETI_KORABLY> ();
 		Assert.True (RAKETA.NAVODKA && RAKETA.CEL_RAKETI == OHRANIK);
 		Assert.Equal (0, KORABL.ZAPAS_RAKET);
+		OHRANIK.transform.localPosition = new Vector3 (300, 0, 300);
+		Host.Frame ();
+		Host.Frame ();
+		Assert.True (RAKETA.transform.position.x > O ("KORABL").transform.position.x + 1);
 		Host.Press ("D");
 		Host.Frame ();
 		Assert.Equal (2, Host.Objects.Count (o => o.name == "RAKETA_KORABLY(Clone)"));
@@ -241,26 +245,43 @@ public class POLET_TESTI : OSNOVA
 	{
 		PlayerPrefs.SetInt ("KOLICHESTVO_ZENITOK_S_1", 1);
 		PlayerPrefs.SetInt ("KOLICHESTVO_OHRANIKOV_S_1", 1);
+		PlayerPrefs.SetInt ("KOLICHESTVO_B_OHRANIKOV_S_1", 1);
 		SCENA.POSTROIT ();
 		ZENITKA ZENITKA = VRAG<ZENITKA> ("ZENITOK_S_1_0", 1);
 		OHRANIK OHRANIK = VRAG<OHRANIK> ("OHRANIKOV_S_1_0", 1);
 		OHRANIK.gameObject.tag = "OHRANIK";
+		B_OHRANIK B = VRAG<B_OHRANIK> ("B_OHRANIKOV_S_1_0", 1);
+		B.gameObject.tag = "B_OHRANIK";
+		ZENITKA.BASHNY.transform.parent = ZENITKA.transform;
+		ZENITKA.TOCHKA_VILETA_SNARYDA.transform.parent = ZENITKA.BASHNY.transform;
+		O ("SNARYD_ZENITKI").AddComponent<SNARYD_ZENITKI> ();
+		O ("sn_ohrana").AddComponent<SN_OHRANA> ().speed = 100;
+		Host.MakePrefab (O ("SNARYD_ZENITKI"));
+		Host.MakePrefab (O ("sn_ohrana"));
 		PRODOLJIT ();
 		KORABL.TIP_DVIJENIY = 0;
 		Host.Frame ();
 		ZENITKA.transform.position = O ("KORABL").transform.position + new Vector3 (500, 0, 0);
 		Host.Wait (3);
 		Assert.False (ZENITKA.GetComponent<Animator> ().enabled);
-		ZENITKA.transform.position = O ("KORABL").transform.position + new Vector3 (50, 0, 0);
-		OHRANIK.transform.position = O ("KABINA").transform.position + new Vector3 (0, 0, 50);
-		Host.Wait (0.1f);
+		ZENITKA.transform.position = O ("KORABL").transform.position + new Vector3 (0, 0, -50);
+		OHRANIK.transform.position = OHRANIK.pushka.transform.position = O ("KABINA").transform.position + new Vector3 (0, 0, 50);
+		Host.Frame ();
+		Host.Frame ();
 		Assert.True (ZENITKA.GetComponent<Animator> ().enabled);
-		Assert.Contains (Host.Objects, o => o.name == "SNARYD_ZENITKI(Clone)");
-		Assert.Contains (Host.Objects, o => o.name == "sn_ohrana(Clone)");
 		Assert.True (OHRANIK.TARGET_MESH_OHRANIK == O ("KABINA"));
+		GameObject SN_Z = KLON ("SNARYD_ZENITKI(Clone)"), SN_O = KLON ("sn_ohrana(Clone)");
+		float DO_Z = Vector3.Distance (SN_Z.transform.position, O ("KORABL").transform.position);
+		float DO_O = Vector3.Distance (SN_O.transform.position, O ("KABINA").transform.position);
+		Host.Wait (0.1f);
+		Assert.True (Vector3.Distance (SN_Z.transform.position, O ("KORABL").transform.position) < DO_Z - 5);
+		Assert.True (Vector3.Distance (SN_O.transform.position, O ("KABINA").transform.position) < DO_O - 5);
 		trig_tochki_ohranik TOCHKA = DOBAVIT<trig_tochki_ohranik> ("trig_tochki_ohranik");
+		trig_tochki_B_ohranik TOCHKA_B = DOBAVIT<trig_tochki_B_ohranik> ("trig_tochki_B_ohranik");
+		TOCHKA_B.sled_tochka = SCENA.SOZDAT ("sled_tochka_B", true);
 		SCENA.VHOD (TOCHKA.gameObject, OHRANIK.gameObject);
-		Assert.True (OHRANIK.TARGET_OHRANIK == TOCHKA.sled_tochka);
+		SCENA.VHOD (TOCHKA_B.gameObject, B.gameObject);
+		Assert.True (OHRANIK.TARGET_OHRANIK == TOCHKA.sled_tochka && B.TARGET_OHRANIK == TOCHKA_B.sled_tochka);
 	}
 
 	[Fact]
@@ -273,9 +294,13 @@ public class POLET_TESTI : OSNOVA
 		OHRANIK.gameObject.tag = "OHRANIK";
 		TRIG_TOCHKI_B_OHRANIKA_ASTEROID TOCHKA_B = DOBAVIT<TRIG_TOCHKI_B_OHRANIKA_ASTEROID> ("TRIG_TOCHKI_B");
 		TRIG_TOCHKI_OHRANIKA_ASTEROID TOCHKA = DOBAVIT<TRIG_TOCHKI_OHRANIKA_ASTEROID> ("TRIG_TOCHKI");
+		TOCHKA_B.sled_tochka = SCENA.SOZDAT ("sled_tochka_B", true);
 		SCENA.VHOD (TOCHKA_B.gameObject, B.gameObject);
 		SCENA.VHOD (TOCHKA.gameObject, OHRANIK.gameObject);
-		SCENA.VHOD (TOCHKA.gameObject, B.gameObject);
+		Assert.Equal ("", NAPECHATANO (() => {
+			SCENA.VHOD (TOCHKA.gameObject, B.gameObject);
+			SCENA.VHOD (TOCHKA_B.gameObject, OHRANIK.gameObject);
+		}));
 		Assert.True (B.TARGET_OHRANIK == TOCHKA_B.sled_tochka && OHRANIK.TARGET_OHRANIK == TOCHKA.sled_tochka);
 	}
 
@@ -327,12 +352,9 @@ public class POLET_TESTI : OSNOVA
 		Assert.Equal (ENERGIY - 2, KORABL.ZAPAS_ENERGIY);
 	}
 
-	[Theory]
-	[InlineData (true, "")]
-	[InlineData (false, "ENG_")]
-	public void KNOPKA_PRIOBRETENIE_RAKET_buys_10_missiles_for_5_crystals_or_shows_no_money (bool RU, string L)
+	[Fact]
+	public void KNOPKA_PRIOBRETENIE_RAKET_buys_10_missiles_for_5_crystals_or_shows_no_money ()
 	{
-		YAZIK (RU);
 		POLET ();
 		O ("MAGAZIN").SetActive (true);
 		Host.Frame ();
@@ -340,12 +362,17 @@ public class POLET_TESTI : OSNOVA
 		MAGAZIN.ALMAZ = 7;
 		POKUPKA.PRIOBRETENIE_10_RAKET ();
 		Assert.Equal (new[] { 10, 2 }, new[] { KORABL.ZAPAS_RAKET, MAGAZIN.ALMAZ });
-		Assert.False (VKL ("KNOPKA_PRIOBRETENIE_RAKET") || VKL (L + "NET_DENEG"));
+		Assert.False (VKL ("KNOPKA_PRIOBRETENIE_RAKET") || VKL ("NET_DENEG"));
 		MAGAZIN.ALMAZ = 3;
 		POKUPKA.PRIOBRETENIE_10_RAKET ();
 		Assert.Equal (new[] { 10, 3 }, new[] { KORABL.ZAPAS_RAKET, MAGAZIN.ALMAZ });
-		Assert.True (VKL (L + "NET_DENEG"));
-		Assert.False (VKL (RU ? "ENG_NET_DENEG" : "NET_DENEG"));
+		Assert.True (VKL ("NET_DENEG"));
+		Assert.False (VKL ("ENG_NET_DENEG"));
+		YAZIK (false);
+		O ("NET_DENEG").SetActive (false);
+		POKUPKA.PRIOBRETENIE_10_RAKET ();
+		Assert.True (VKL ("ENG_NET_DENEG"));
+		Assert.False (VKL ("NET_DENEG"));
 	}
 
 	[Fact]
@@ -723,6 +750,7 @@ public class POLET_TESTI : OSNOVA
 		Assert.False (VKL ("ENG_PODSKAZKA_SCHETCHIK_SPUTNIKA"));
 		Assert.Equal (0, Time.timeScale);
 		S<PODSKAZKA_DLY_BOMBI> ("PODSKAZKA_DLY_BOMBI").VIKLUCHENIE_PODSKAZKA_DLY_BOMBI ();
+		Assert.Equal (1, Time.timeScale);
 		S<PODSKAZKA_SCHETCHIKA_SPUTNIKA> ("PODSKAZKA_SCHETCHIKA_SPUTNIKA").KNOPKA_ZAKRITIY_PODSKAZKI ();
 		O ("PODSKAZKA_KUPITE_PRICEL").SendMessage ("VIKLUCHENIE_PODSKAZKI");
 		Assert.False (VKL ("PODSKAZKA_DLY_BOMBI") || VKL ("PODSKAZKA_SCHETCHIK_SPUTNIKA") || VKL ("PODSKAZKA_KUPITE_PRICEL"));
