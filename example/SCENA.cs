@@ -9,7 +9,8 @@ using System.Reflection;
 /// Scene 0 on the stand-in engine: the objects that the scripts find by name and link through their
 /// fields. A public field of a script gets the object of the same name (or that object's component
 /// of the field's type); an object that no line below makes is a blank one that starts switched
-/// off, or on where the field wants a component. Art, effects and the satellites' enemies are blank objects.
+/// off, or on where the field wants a component. Art, effects and the satellites' enemies are
+/// blank objects.
 /// </summary>
 public static class SCENA
 {
@@ -159,15 +160,13 @@ public static class SCENA
 		S<Slider> ("SLIDER_AKSELEROMETR").onValueChanged.AddListener (CHUVSTV.SLIDER_AKSELEROMETRA);
 		S<Slider> ("ENG_SLIDER_AKSELEROMETR").onValueChanged.AddListener (CHUVSTV.SLIDER_AKSELEROMETRA);
 
-		// Shop
-		SOZDAT ("MAGAZIN", false);
-		SOZDAT ("ENG_MAGAZIN", false);
-		SOZDAT ("KNOPKA_PRIOBRETENIE_RAKET", true, "MAGAZIN", typeof (KNOPKA_PRIOBRETENIE_RAKET));
-		SOZDAT ("KNOPKA_REKLAMA", true, "MAGAZIN", typeof (KNOPKA_REKLAMA));
-		SOZDAT ("ENG_KNOPKA_PRIOBRETENIE_RAKET", true, "ENG_MAGAZIN", typeof (KNOPKA_PRIOBRETENIE_RAKET));
-		SOZDAT ("ENG_KNOPKA_REKLAMA", true, "ENG_MAGAZIN", typeof (KNOPKA_REKLAMA));
-		SOZDAT ("OKNO_PREMINM_VERSIY", false);
-		SOZDAT ("ENG_OKNO_PREMINM_VERSIY", false);
+		// Shop, in both languages, with its missile and watch-ad buttons
+		foreach (string LANG in new[] { "", "ENG_" }) {
+			SOZDAT (LANG + "MAGAZIN", false);
+			SOZDAT (LANG + "KNOPKA_PRIOBRETENIE_RAKET", true, LANG + "MAGAZIN", typeof (KNOPKA_PRIOBRETENIE_RAKET));
+			SOZDAT (LANG + "KNOPKA_REKLAMA", true, LANG + "MAGAZIN", typeof (KNOPKA_REKLAMA));
+			SOZDAT (LANG + "OKNO_PREMINM_VERSIY", false);
+		}
 		S<MAGAZIN> ("Canvas").MAGAZIN_PREF = O ("MAGAZIN");
 		S<MAGAZIN> ("Canvas").ENG_MAGAZIN_PREF = O ("ENG_MAGAZIN");
 		S<KNOPKA_PREMIUM_VERSIY> ("KNOPKA_PREMIUM_VERSIY").PODSKAZKA_PREMIUM_VERSIY = O ("OKNO_PREMINM_VERSIY");
