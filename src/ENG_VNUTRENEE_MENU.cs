@@ -102,6 +102,11 @@ public class ENG_VNUTRENEE_MENU: MonoBehaviour{
 			VNUTRENEE_MENU_PREFAB.SetActive (true);			
 			PREFAB_MENU_IGRA.SetActive (false);
 			OKNO_DRUGIH_PRILOJENII.SetActive (false);
+			// The page buttons that the help screen hid come back, since its cancel button is shut.
+			KNOPKA_VOZVRATA.SetActive (true);
+			KNOPKA_DRUGOE.SetActive (true);
+			KNOPKA_STATISTIKA.SetActive (true);
+			KNOPKA_OBYSNENIE_IGRI.SetActive (true);
 		}
 	}
 	

@@ -52,7 +52,7 @@ void Start () {
     //  вкл звука
     ZVUK_KNOPOK.Play();
 
-    if (Advertisement.isReady(null))
+    if (Advertisement.isReady("rewardedVideo"))
       {Advertisement.Show("rewardedVideo", new ShowOptions{resultCallback =
     delegate (ShowResult result){
        // The callback runs when the ad closes. Only a Finished result pays one crystal; Skipped or

@@ -194,6 +194,11 @@ public class KORABL : MonoBehaviour
     {
         // Only the hint for the current language is hidden, matching the one Update shows.
         yield return new WaitForSeconds(3);
+        // A sight bought meanwhile has made Update destroy both hints.
+        if (PRICEL_KUPLEN)
+        {
+            yield break;
+        }
         if (Application.systemLanguage == SystemLanguage.Russian)
         {
             PODSKAZKA_KUPITE_PRICEL.SetActive(false);

@@ -64,17 +64,11 @@ public class OKNO_DRUGIH_PRILOJENII : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Unlike the close path, KNOPKA_VOZVRATA is used without a null check and regardless of
-	/// language.
+	/// Restores the back buttons as the close path does, then opens the store page.
 	/// </summary>
 	public void VKLUCHENIE_PRILOJENIY_DRIZIY_MI()
 	{
-		ZVUK_KNOPOK.Play ();
-		KNOPKA_VOZVRATA.SetActive(true);
-		if(S_KNOPKA_VOZVRATA != null)
-		{
-			S_KNOPKA_VOZVRATA.SetActive(true);
-		}
+		VIKLUCHENIE_OKNA_DRUGIH_PRILOJENII ();
 		// Opens the store page outside the game; the window is still hidden afterwards.
 		Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.friends"); //ССЫЛКА НА ДРУГОЕ ПРИЛОЖЕНИЕ 
 
@@ -83,12 +77,7 @@ public class OKNO_DRUGIH_PRILOJENII : MonoBehaviour
 
 	public void VKLUCHENIE_PRILOJENIY_CAMERA_IGRA()
 	{
-		ZVUK_KNOPOK.Play ();
-		KNOPKA_VOZVRATA.SetActive(true);
-		if(S_KNOPKA_VOZVRATA != null)
-		{
-			S_KNOPKA_VOZVRATA.SetActive(true);
-		}
+		VIKLUCHENIE_OKNA_DRUGIH_PRILOJENII ();
 		Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.cameragame"); //ССЫЛКА НА ДРУГОЕ ПРИЛОЖЕНИЕ 
 		
 		this.gameObject.SetActive(false);

@@ -94,7 +94,7 @@ public class PODSKAZKA_REKLAMA : MonoBehaviour
 		ZVUK_KNOPOK.Play ();
 		
 		// Показывает рекламный ролик
-		if (Advertisement.isReady()) 
+		if (Advertisement.isReady("rewardedVideo")) 
 		{        
 			
 			Advertisement.Show("rewardedVideo", new ShowOptions{ resultCallback = result => {

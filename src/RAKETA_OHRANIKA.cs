@@ -32,6 +32,7 @@ public class RAKETA_OHRANIKA : MonoBehaviour {
 				// The explosion is parented to the ship so it follows the ship's movement.
 				VZRIV.transform.parent = KORABL.transform;
 				Destroy(gameObject);
+				return;
 			}
 
 			// When the ship's weapons shoot the rocket down, it counts toward SUMMA_RAKET and pays
@@ -41,6 +42,7 @@ public class RAKETA_OHRANIKA : MonoBehaviour {
 				STATISTIKA.SUMMA_RAKET ++;
 				MAGAZIN.TUGRIK += PRIBAVKA_TUGRIK;
 				Destroy (gameObject);
+				return;
 			}
 
 		if (collision.gameObject.name == "RAKETA_KORABLY(Clone)") {
@@ -48,8 +50,9 @@ public class RAKETA_OHRANIKA : MonoBehaviour {
 			STATISTIKA.SUMMA_RAKET ++;
 			MAGAZIN.TUGRIK += PRIBAVKA_TUGRIK;
 			Destroy (gameObject);
+			return;
 		}
-			// This runs after every collision, whatever was hit, including the cases above.
+			// Any other collision: the rocket explodes where it is.
 			Instantiate (VZRIV_RAKET_OHRANIKA, transform.position, transform.rotation);
 			Destroy (gameObject);
 		

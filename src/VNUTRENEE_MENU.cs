@@ -106,6 +106,12 @@ public class VNUTRENEE_MENU : MonoBehaviour
 			
 			PREFAB_MENU_IGRA.SetActive(false);
 			OKNO_DRUGIH_PRILOJENII.SetActive(false);
+
+			//кнопки, скрытые объяснением игры, вернуть (его кнопка отмены закрыта)
+			KNOPKA_VOZVRATA.SetActive(true);
+			KNOPKA_DRUGOE.SetActive(true);
+			KNOPKA_STATISTIKA.SetActive(true);
+			KNOPKA_OBYSNENIE_IGRI.SetActive(true);
 		}
 	}
 

@@ -72,6 +72,7 @@ public class VSTUPLENIE : MonoBehaviour {
 		}
 		Destroy (CAMERA_VSTUPLENIE);
 		Destroy (GLAVNOE_MENU_START);
+		Destroy (ENG_GLAVNOE_MENU_START);
 		// Destroy takes effect at frame end, so the following PlayerPrefs write still runs.
 		Destroy (gameObject);
 		PlayerPrefs.SetInt ("KORABL_UNICHTOJEN", 0);

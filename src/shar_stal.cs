@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Pushes the ball forward with force every frame and destroys it after udalenieShara seconds.
+/// Pushes the ball forward with force every physics step and destroys it after udalenieShara
+/// seconds.
 /// </summary>
 public class shar_stal : MonoBehaviour {
 	Rigidbody rb;
@@ -16,10 +17,10 @@ public class shar_stal : MonoBehaviour {
 
 	}
 	
-	void Update () 
+	void FixedUpdate () 
 	{
-		// The force is applied every frame, so the speed keeps growing, and it grows faster at
-		// higher frame rates.
+		// The force is applied every physics step, so the speed keeps growing at the same rate
+		// whatever the frame rate.
 		rb.AddRelativeForce(Vector3.forward * Speed);
 
 	}

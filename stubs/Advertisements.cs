@@ -14,18 +14,21 @@ namespace UnityEngine.Advertisements
     public static class Advertisement
     {
         static ShowResult? zagruzhena;
+        static string mesto;
 
         public static bool isSupported { get { return true; } }
         public static void Initialize(string gameId, bool testMode) { Debug.Log("Advertisement.Initialize " + gameId); }
-        public static bool isReady(string placementId = null) { return zagruzhena != null; }
+        /// <summary>No placement (null) is the default one.</summary>
+        public static bool isReady(string placementId = null) { return zagruzhena != null && placementId == mesto; }
 
-        /// <summary>For a test only: one ad is ready, and its Show reports this result.</summary>
-        internal static void LoadForTest(ShowResult? result) { zagruzhena = result; }
+        /// <summary>For a test only: one ad is ready in that placement, and its Show reports this result.</summary>
+        internal static void LoadForTest(string placementId, ShowResult? result) { mesto = placementId; zagruzhena = result; }
 
         public static void Show(string placementId, ShowOptions showOptions)
         {
-            ShowResult itog = zagruzhena ?? ShowResult.Failed;
-            zagruzhena = null;
+            bool gotova = isReady(placementId);
+            ShowResult itog = gotova ? zagruzhena.Value : ShowResult.Failed;
+            if (gotova) zagruzhena = null;
             showOptions.resultCallback?.Invoke(itog);
         }
     }

@@ -33,7 +33,7 @@ namespace UnityEngine
             zagruzka = null; Quit = false;
             vremy = 0; Time.deltaTime = 0; Time.timeScale = 1;
             PlayerPrefs.Zabit();
-            Advertisements.Advertisement.LoadForTest(null);
+            Advertisements.Advertisement.LoadForTest(null, null);
         }
 
         /// <summary>The objects of the scene, in the order they were made.</summary>

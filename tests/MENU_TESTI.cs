@@ -41,6 +41,17 @@ public class MENU_TESTI : OSNOVA
 	}
 
 	[Fact]
+	public void VSTUPLENIE_skip_after_the_break_removes_the_English_start_menu ()
+	{
+		YAZIK (false);
+		NACHALO ();
+		Host.Wait (6.1f);
+		S<VSTUPLENIE> ("VSTUPLENIE").PROPUSK_VSTUPLENIY ();
+		Host.Frame ();
+		Assert.True (O ("ENG_GLAVNOE_MENU_START") == null);
+	}
+
+	[Fact]
 	public void GLAVNOE_MENU_START_new_game_resets_saves_and_reloads_the_scene_without_the_intro ()
 	{
 		PlayerPrefs.SetInt ("TUGRIK", 50);
@@ -228,6 +239,11 @@ public class MENU_TESTI : OSNOVA
 		Assert.True (VKL ("PREFAB_MENU_IGRA"));
 		Assert.False (ZVUK.isPlaying || VKL ("MAGAZIN"));
 		Assert.Contains ("TUGRIK", SOHRANENO);
+		if (RU) {
+			S<VNUTRENEE_MENU> ("Canvas").KNOPKA_OBYSNENIE ();
+		} else {
+			S<ENG_VNUTRENEE_MENU> ("Canvas").KNOPKA_OBYSNENIE ();
+		}
 		Host.Press ("escape");
 		Host.Frame ();
 		Assert.False (VKL ("PREFAB_MENU_IGRA"));
@@ -239,6 +255,7 @@ public class MENU_TESTI : OSNOVA
 		}
 		Host.Frame ();
 		Assert.True (VKL ("PREFAB_MENU_IGRA"));
+		Assert.True (VKL ("KNOPKA_STATISTIKA") && VKL ("KNOPKA_DRUGOE") && VKL ("KNOPKA_OBYSNENIE_IGRI") && VKL ((RU ? "" : "ENG_") + "KNOPKA_VOZVRATA"));
 		Assert.False (ZVUK.isPlaying);
 		Time.timeScale = 0;
 		if (RU) {
@@ -327,10 +344,12 @@ public class MENU_TESTI : OSNOVA
 		OKNO.VIKLUCHENIE_OKNA_DRUGIH_PRILOJENII ();
 		Assert.True (VKL (L + "KNOPKA_VOZVRATA"));
 		Assert.False (VKL ("OKNO_DRUGIH_PRILOJENII"));
-		string VIVOD = NAPECHATANO (() => {
-			OKNO.VKLUCHENIE_PRILOJENIY_DRIZIY_MI ();
-			OKNO.VKLUCHENIE_PRILOJENIY_CAMERA_IGRA ();
-		});
+		O (L + "KNOPKA_VOZVRATA").SetActive (false);
+		string VIVOD = NAPECHATANO (OKNO.VKLUCHENIE_PRILOJENIY_DRIZIY_MI);
+		Assert.True (VKL (L + "KNOPKA_VOZVRATA"));
+		O (L + "KNOPKA_VOZVRATA").SetActive (false);
+		VIVOD += NAPECHATANO (OKNO.VKLUCHENIE_PRILOJENIY_CAMERA_IGRA);
+		Assert.True (VKL (L + "KNOPKA_VOZVRATA"));
 		Assert.Equal (2, VIVOD.Split ("OpenURL https://play.google.com/store/apps/details?id=").Length - 1);
 	}
 
