@@ -64,23 +64,20 @@ public class OKNO_DRUGIH_PRILOJENII : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Restores the back buttons as the close path does, then opens the store page.
+	/// Closes the window as its close button does, back buttons included, then opens the store
+	/// page.
 	/// </summary>
 	public void VKLUCHENIE_PRILOJENIY_DRIZIY_MI()
 	{
 		VIKLUCHENIE_OKNA_DRUGIH_PRILOJENII ();
 		// Opens the store page outside the game; the window is still hidden afterwards.
 		Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.friends"); //ССЫЛКА НА ДРУГОЕ ПРИЛОЖЕНИЕ 
-
-		this.gameObject.SetActive(false);
 	}
 
 	public void VKLUCHENIE_PRILOJENIY_CAMERA_IGRA()
 	{
 		VIKLUCHENIE_OKNA_DRUGIH_PRILOJENII ();
 		Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.cameragame"); //ССЫЛКА НА ДРУГОЕ ПРИЛОЖЕНИЕ 
-		
-		this.gameObject.SetActive(false);
 	}
 
 }
