@@ -28,7 +28,7 @@ public class RAKETI_KORABLY : MonoBehaviour {
         PREFAB_KORABL = GameObject.Find("KORABL");
         SCRIPT_KORABL = PREFAB_KORABL.GetComponent<KORABL>();
         Debug.Log("USKORENIE");
-        StartCoroutine(Example());
+        StartCoroutine(VKLUCHENIE_USKORENIY_RAKETI());
         // The timer keeps running after a hit, but Destroy on collision removes the object first,
         // so the miss counter only goes up for missiles that never collide.
         Invoke("UDALENIE_RAKETI", vremy_udaleniy);
@@ -41,7 +41,7 @@ public class RAKETI_KORABLY : MonoBehaviour {
         Destroy(gameObject);
     }
 
-    IEnumerator Example()
+    IEnumerator VKLUCHENIE_USKORENIY_RAKETI()
     {
         // For the first 2 seconds the missile speed follows the ship speed; after that it switches
         // to speed_1.
