@@ -5,7 +5,7 @@ using System.Linq;
 using Xunit;
 
 /// <summary>
-/// Jobs 1–8, 16 and 21–23: the intro, the menus, the launch and the saved game.
+/// The intro, the menus, the launch and the saved game.
 /// </summary>
 public class MENU_TESTI : OSNOVA
 {

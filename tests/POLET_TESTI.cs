@@ -5,7 +5,7 @@ using System.Linq;
 using Xunit;
 
 /// <summary>
-/// Jobs 9–15 and 17–20: the flight, the fighting, the shop, the bomb and the asteroid.
+/// The flight, the fighting, the shop, the bomb and the asteroid.
 /// </summary>
 public class POLET_TESTI : OSNOVA
 {
